@@ -1,0 +1,14 @@
+/*
+ * Carries the external alarm's set and tripped flags as one serializable value.
+ */
+using System;
+
+namespace Torrimex.Cip.RemotingInterfaces
+{
+	[Serializable]
+	public class ExternalAlarmStatus
+	{
+		public bool IsSet;
+		public bool IsTripped;
+	}
+}

@@ -1,0 +1,15 @@
+namespace Torrimex.Cip.RemotingInterfaces
+{
+	/// <summary>
+	/// Never stops the output, and EveryTime sends on every update.
+	/// </summary>
+	public enum NavbusDataFrequency
+	{
+		Never,
+		EveryTime,
+		Every100Msec,
+		Every250Msec,
+		Every500Msec,
+		Every1Sec
+	}
+}
