@@ -5,10 +5,7 @@ namespace Torrimex.Cip.RemotingInterfaces
 	/// <summary>
 	/// A plain snapshot; reading it again never refreshes these flags.
 	/// </summary>
-	[Serializable]
-	public class ExternalAlarmStatus
+	public partial class ExternalAlarmStatus
 	{
-		public bool IsSet;
-		public bool IsTripped;
 	}
 }

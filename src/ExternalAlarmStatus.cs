@@ -6,7 +6,7 @@ using System;
 namespace Torrimex.Cip.RemotingInterfaces
 {
 	[Serializable]
-	public class ExternalAlarmStatus
+	public partial class ExternalAlarmStatus
 	{
 		public bool IsSet;
 		public bool IsTripped;

@@ -9,7 +9,7 @@ namespace Torrimex.Cip.RemotingInterfaces
 	/// <summary>
 	/// A Cradle Controller that can run locally and remotely. This is the Primary interface through which all platform components can access the Controller DLL
 	/// </summary>
-	public interface ICipController : IController
+	public partial interface ICipController : IController
 	{
         #region Properties
         ushort NextTimeStamp { get;}
@@ -24,8 +24,6 @@ namespace Torrimex.Cip.RemotingInterfaces
 
 		byte GetScreenBacklightLevel();
 		void SetScreenBacklightLevel(byte backlightLevel);
-		byte GetScreenBacklightLevelConfig();
-		void SetScreenBacklightLevelConfig(byte backlightLevel);
         
 		void Calibrate();
 		void SetGpsPower(bool isOn);
@@ -53,7 +51,6 @@ namespace Torrimex.Cip.RemotingInterfaces
 		void NavbusOnOff(bool isOn);
 		void NavbusSetDataFrequency(byte navbusMessageType, NavbusDataFrequency frequency);
 		void NavbusSetInfoData(NavbusInfoData infoData);
-		void NavbusDataOut(byte[] data);
 
         void SetKeypadBacklightLevel(byte backlightLevel);
         byte GetKeypadBacklightLevelConfig();
@@ -66,6 +63,8 @@ namespace Torrimex.Cip.RemotingInterfaces
         void SetKeyBeepConfig(byte normalKeyBeepLength, ushort normalKeyBeepFrequency, byte errorKeyBeepLength, ushort errorKeyBeepFrequency);
         /// <summary>
         /// The mask is a jagged array, so each inner array of KeyBeepType can have its own length.
+        /// A jagged array, one inner array per keypad row, each entry choosing the beep for one
+        /// key.
         /// </summary>
         void SetKeyBeepMask(KeyBeepType[][] keyBeepMask);
         KeyBeepType[][] GetKeyBeepMaskConfig();

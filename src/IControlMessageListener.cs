@@ -8,7 +8,7 @@ namespace Torrimex.Cip.RemotingInterfaces
 	/// <summary>
 	/// Received notifications via this interface will always be made from a thread other than the main thread.
 	/// </summary>
-	public interface IControlMessageListener
+	public partial interface IControlMessageListener
 	{
 		// messages sent by platform controller
 		void Brightness(int brightness);
@@ -18,6 +18,10 @@ namespace Torrimex.Cip.RemotingInterfaces
 		void NeedsCalibration();
         void VoltageLow();
         void TouchScreenStatus(bool enabled);
+        /// <summary>
+        /// Both values are in milliseconds, giving time left before shutdown and how long the key
+        /// has been held.
+        /// </summary>
         void PowerKeyPressed( int millisecondsUntilShutdown, int millisecondsKeyPressed );
         void PowerKeyReleased( int millisecondsKeyPressed );
 	}

@@ -5,7 +5,7 @@ namespace Torrimex.Cip.RemotingInterfaces
 	/// <summary>
 	/// Basic controller interface
 	/// </summary>
-	public interface IController : IDisposable
+	public partial interface IController : IDisposable
 	{ 
 		/// <summary>
 		/// Start the controller.

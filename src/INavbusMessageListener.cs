@@ -7,7 +7,7 @@ namespace Torrimex.Cip.RemotingInterfaces
 	/// <summary>
 	/// Received notifications via this interface will always be made from a thread other than the main thread.
 	/// </summary>
-	public interface INavbusMessageListener
+	public partial interface INavbusMessageListener
 	{
 		// messages sent by Navbus Controller
 		void NavbusDataIn(byte[] data);

@@ -3,10 +3,13 @@
  */
 namespace Torrimex.Cip.RemotingInterfaces
 {
+    /// <summary>
+    /// The numbers are fixed explicitly, so the stored values stay stable.
+    /// </summary>
     public enum KeyBeepType
     {
-        NoBeep,
-        NormalBeep,
-        ErrorBeep
+        NoBeep = 0,
+        NormalBeep = 1,
+        ErrorBeep = 2,
     }
 }

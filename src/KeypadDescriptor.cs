@@ -7,7 +7,7 @@ using System;
 namespace Torrimex.Cip.RemotingInterfaces
 {
     [Serializable]
-    public struct KeypadDescriptor
+    public partial struct KeypadDescriptor
     {
         public string DeviceType;
         public string FirmwareVersion;

@@ -4,6 +4,9 @@
  */
 namespace Torrimex.Cip.RemotingInterfaces
 {
+    /// <summary>
+    /// Never stops the output, and EveryTime sends on every update.
+    /// </summary>
     public enum NavbusDataFrequency
     {
     	Never,

@@ -7,7 +7,7 @@ using System;
 namespace Torrimex.Cip.RemotingInterfaces
 {
 	[Serializable]
-	public class NavbusInfoData
+	public partial class NavbusInfoData
 	{
 		public byte	PCRingAddress;
 		public byte PCBacklightZone;

@@ -6,25 +6,8 @@ namespace Torrimex.Cip.RemotingInterfaces
 	/// <summary>
 	/// SerializableException serializes and remotes exceptions between applications.
 	/// </summary>
-	[Serializable]
-	public class SerializableException : Exception, ISerializable
+	public partial class SerializableException
 	{
-		string _TypeName;
-		string _Message;
-		string _StackTrace;
-		SerializableException _InnerException;
-
-		/// <summary>
-		/// Serializable exceptions pass through unchanged; any other type is flattened so the
-		/// remoting channel can carry it.
-		/// </summary>
-		public static Exception ConvertException(Exception e)
-		{
-			if(e.GetType().IsSerializable)
-				return e;
-			return new SerializableException(e);
-		}
-
 		public string TypeName
 		{
 			get
@@ -38,6 +21,10 @@ namespace Torrimex.Cip.RemotingInterfaces
 			}
 		}
 
+		/// <summary>
+		/// These hide the Exception members of the same name, so code holding a plain Exception
+		/// reference sees the base values.
+		/// </summary>
 		public new string Message
 		{
 			get
@@ -79,46 +66,6 @@ namespace Torrimex.Cip.RemotingInterfaces
 			{
 				_InnerException = value;
 			}
-		}
-
-		/// <summary>
-		/// Copies the source, message, type name and stack trace, then wraps the inner exceptions
-		/// recursively, so the whole chain survives a crossing.
-		/// </summary>
-		public SerializableException(Exception e)
-		{
-			Source = e.Source;
-			Message = e.Message;
-			TypeName = e.GetType().FullName;
-			StackTrace = e.StackTrace;
-			if (e.InnerException != null)
-				InnerException = new SerializableException(e.InnerException);
-		}
-
-		/// <summary>
-		/// Keys must match those written in GetObjectData; a missing inner exception comes back as
-		/// null.
-		/// </summary>
-		public SerializableException(SerializationInfo info, StreamingContext context)
-		{
-			Source = info.GetString("Source");
-			Message = info.GetString("Message");
-			TypeName = info.GetString("TypeName");
-			StackTrace = info.GetString("StackTrace");
-			InnerException = info.GetValue("InnerException", typeof(SerializableException)) as SerializableException; 
-
-		}
-
-		/// <summary>
-		/// Adding or renaming a key here needs the same change in the deserializing constructor.
-		/// </summary>
-		public override void GetObjectData(SerializationInfo info, StreamingContext context)
-		{
-			info.AddValue("Source", Source);
-			info.AddValue("Message", Message);
-			info.AddValue("TypeName", TypeName);
-			info.AddValue("StackTrace", StackTrace);
-			info.AddValue("InnerException", InnerException);
 		}
 	}
 }

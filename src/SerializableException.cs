@@ -11,21 +11,17 @@ using System.Runtime.Serialization;
 namespace Torrimex.Cip.RemotingInterfaces
 {
 	[Serializable]
-	public class SerializableException : Exception, ISerializable
+	public partial class SerializableException : Exception, ISerializable
 	{
-		/// <summary>
-		/// These hide the Exception members of the same name, so code holding a plain Exception
-		/// reference sees the base values.
-		/// </summary>
-		public string TypeName { get { return _TypeName; } set { _TypeName = value; } }
-		public string Message { get { return _Message; } set { _Message = value; } }
-		public string StackTrace { get { return _StackTrace; } set { _StackTrace = value; } }
-		public SerializableException InnerException { get { return _InnerException; } set { _InnerException = value; } }
 		private string _TypeName;
 		private string _Message;
 		private string _StackTrace;
 		private SerializableException _InnerException;
 
+		/// <summary>
+		/// Serializable exceptions pass through unchanged; any other type is flattened so the
+		/// remoting channel can carry it.
+		/// </summary>
 		public static Exception ConvertException(Exception e)
 		{
 			// Only the outer type is checked, so a serializable exception keeps its inner
@@ -36,6 +32,10 @@ namespace Torrimex.Cip.RemotingInterfaces
 				return new SerializableException(e);
 		}
 
+		/// <summary>
+		/// Copies the source, message, type name and stack trace, then wraps the inner exceptions
+		/// recursively, so the whole chain survives a crossing.
+		/// </summary>
 		public SerializableException (Exception e)
 		{
 			Source = e.Source;
@@ -48,6 +48,10 @@ namespace Torrimex.Cip.RemotingInterfaces
 				InnerException = new SerializableException(e.InnerException);
 		}
 
+		/// <summary>
+		/// Keys must match those written in GetObjectData; a missing inner exception comes back as
+		/// null.
+		/// </summary>
 		public SerializableException(SerializationInfo info, StreamingContext context)
 		{
 			Source = info.GetString("Source");
@@ -59,6 +63,9 @@ namespace Torrimex.Cip.RemotingInterfaces
 			
 		}
 
+		/// <summary>
+		/// Adding or renaming a key here needs the same change in the deserializing constructor.
+		/// </summary>
 		public override void GetObjectData(SerializationInfo info, StreamingContext context)
 		{
 			info.AddValue("Source", Source);

@@ -2,12 +2,8 @@ using System;
 
 namespace Torrimex.Cip.RemotingInterfaces
 {
-	[Serializable]
-	public class Temperature
+	public partial class Temperature
 	{
-		public int PsuTemperature;
-		public int LcdTemperature;
-
 		/// <summary>
 		/// Each reading sits on its own line, ending in CRLF.
 		/// </summary>

@@ -7,14 +7,9 @@ using System;
 namespace Torrimex.Cip.RemotingInterfaces
 {
 	[Serializable]
-	public class Temperature
+	public partial class Temperature
 	{
 		public int PsuTemperature;
 		public int LcdTemperature;
-
-		public override string ToString()
-		{
-			return string.Format("PSU:{0}\r\nLCD:{1}\r\n", PsuTemperature, LcdTemperature);
-		}
 	}
 }

@@ -6,7 +6,7 @@ using System;
 namespace Torrimex.Cip.RemotingInterfaces
 {
 	[Serializable]
-	public class Voltage
+	public partial class Voltage
 	{
 		public int V33;
 		public int V5;
