@@ -1,9 +1,9 @@
 /*
  * Lets an exception cross a remoting boundary even when its own type is not serializable.
- * ConvertException returns a serializable exception unchanged and wraps any other in a copy
- * holding its source, message, full type name and stack trace. GetObjectData writes these values
- * by name and the two-argument constructor reads them back under the same names, so both must stay
- * in step.
+ * ConvertException returns an exception unchanged when it and its inner exceptions are serializable
+ * and wraps any other in a copy holding its source, message, full type name and stack trace.
+ * GetObjectData writes these values by name and the two-argument constructor reads them back under
+ * the same names, so both must stay in step.
  */
 using System;
 using System.Runtime.Serialization;
@@ -19,14 +19,14 @@ namespace Torrimex.Cip.RemotingInterfaces
 		private SerializableException _InnerException;
 
 		/// <summary>
-		/// Serializable exceptions pass through unchanged; any other type is flattened so the
-		/// remoting channel can carry it.
+		/// Serializable exceptions with serializable inner exceptions pass through unchanged; any
+		/// other is flattened so the remoting channel can carry it.
 		/// </summary>
 		public static Exception ConvertException(Exception e)
 		{
-			// Only the outer type is checked, so a serializable exception keeps its inner
-			// exceptions as they are.
-			if(e.GetType().IsSerializable)
+			// The inner exceptions are checked too, so one that is not serializable gets the
+			// whole chain wrapped.
+			if(e.GetType().IsSerializable && (e.InnerException == null || ConvertException(e.InnerException) == e.InnerException))
 				return e;
 			else
 				return new SerializableException(e);

@@ -73,7 +73,7 @@ namespace Torrimex.Cip.RemotingInterfaces.Tests
 		[Fact]
 		public void ConvertExceptionPassesSerializableAndWrapsTheRest()
 		{
-			Exception serializable = new InvalidOperationException("kept");
+			Exception serializable = new InvalidOperationException("kept", new ArgumentException("inner"));
 			Assert.Same(serializable, SerializableException.ConvertException(serializable));
 
 			Exception thrown = null;
@@ -94,6 +94,9 @@ namespace Torrimex.Cip.RemotingInterfaces.Tests
 			Assert.Equal("inner", wrapped.InnerException.Message);
 			Assert.Equal(typeof(ArgumentException).FullName, wrapped.InnerException.TypeName);
 			Assert.Null(wrapped.InnerException.InnerException);
+
+			Exception mixed = new InvalidOperationException("mixed", thrown);
+			Assert.Equal("outer", Assert.IsType<SerializableException>(RoundTrip(SerializableException.ConvertException(mixed))).InnerException.Message);
 		}
 
 		[Fact]
